@@ -1,0 +1,211 @@
+using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using VideoOS.Platform;
+using VideoOS.Platform.Data;
+using VideoOS.Platform.Messaging;
+
+using XProtectGateway.dto;
+
+namespace XProtectGateway
+{
+    public partial class App : Form
+    {
+        private const int DefaultPort = 10000;
+        private const string PortKeyName = "serverPort";
+
+        private readonly HttpServer<Alert> _httpServer = new HttpServer<Alert>();
+
+        public App()
+        {
+            InitializeComponent();
+        }
+
+        private void App_Load(object sender, EventArgs e)
+        {
+            serverPort.Value = Util.LoadSetting(PortKeyName, DefaultPort);
+            _httpServer.OnStatusChange = delegate (bool running)
+            {
+                this.Invoke((Action)delegate
+                {
+                    if (running)
+                    {
+                        serverStartButton.Text = "Stop server";
+                        serverStatusLabel.Text = "RUNNING";
+                        serverStatusLabel.ForeColor = System.Drawing.Color.Green;
+                        serverPort.Enabled = false;
+                    }
+                    else
+                    {
+                        serverPort.Enabled = true;
+                        serverStatusLabel.Text = "STOPPED";
+                        serverStatusLabel.ForeColor = System.Drawing.Color.Sienna;
+                        serverStartButton.Text = "Start server";
+                    }
+                });
+            };
+            _httpServer.OnRequest = delegate (Alert alert)
+            {
+                if (alert.heartbeat)
+                {
+                    this.Invoke((Action)delegate
+                    {
+                        lastHeartbeat.Text = Util.FormatEpochMillis(alert.timestamp);
+                    });
+                }
+                else
+                {
+                    CameraRecord source = GetSource(alert);
+                    if (source != null)
+                    {
+                        SendAnalitcsEvent(alert);
+                        messagesGridView.Invoke((Action)delegate
+                        {
+                            messagesGridView.Rows.Add(new object[3]
+                            {
+                    Util.FormatEpochMillis(alert.timestamp),
+                    string.Join(", ", new string[1] { source.camera_display_name }),
+                    JsonConvert.SerializeObject(alert, Formatting.Indented)
+                            });
+                            while (messagesGridView.Rows.Count > 100)
+                            {
+                                messagesGridView.Rows.RemoveAt(0);
+                            }
+                        });
+                    }
+                }
+            };
+            _httpServer.OnError = delegate (Exception ex)
+            {
+                this.BeginInvoke((Action)delegate
+                {
+                    MessageBox.Show(ex.Message);
+                });
+            };
+            _httpServer.Start((int)serverPort.Value);
+        }
+
+        private static void SendAnalitcsEvent(Alert alert)
+        {
+            CameraRecord source = GetSource(alert);
+            if (!Guid.TryParse(source.camera_technical_name, out var result))
+            {
+                return;
+            }
+            FQID fQID = new FQID
+            {
+                ObjectId = result,
+                ServerId = EnvironmentManager.Instance.CurrentSite.ServerId,
+                Kind = Kind.Camera
+            };
+            EventSource source2 = new EventSource
+            {
+                FQID = fQID
+            };
+            EventHeader eventHeader = new EventHeader
+            {
+                ID = Guid.NewGuid(),
+                Class = "NewEventToRule",
+                Type = alert.display_name,
+                Timestamp = DateTimeOffset.FromUnixTimeMilliseconds(alert.timestamp).UtcDateTime,
+                Message = "U-alarm",
+                Name = "U-alarm",
+                Source = source2
+            };
+            AnalyticsEvent data = new AnalyticsEvent
+            {
+                EventHeader = eventHeader,
+                StartTime = DateTime.Now,
+                ObjectList = GetAnalyticsObjectList(fQID, source)
+            };
+            EnvironmentManager.Instance.SendMessage(new VideoOS.Platform.Messaging.Message("Server.NewEventCommand") { Data = data });
+        }
+
+        private static CameraRecord GetSource(Alert alert)
+        {
+            if (alert.crowd_detection_details != null)
+            {
+                return alert.crowd_detection_details.sources[0];
+            }
+            if (alert.intrusion_detection_direct_details != null)
+            {
+                return alert.intrusion_detection_direct_details.source;
+            }
+            return alert.intrusion_detection_cascading_details?.source;
+        }
+
+        private void serverStartButton_Click(object sender, EventArgs e)
+        {
+            if (!_httpServer.IsRunning)
+            {
+                int num = (int)serverPort.Value;
+                Util.SaveSetting("serverPort", num);
+                _httpServer.Start(num);
+            }
+            else
+            {
+                _httpServer.Stop();
+            }
+        }
+
+        private void logoutButton_Click(object sender, EventArgs e)
+        {
+            VideoOS.Platform.SDK.Environment.Logout();
+            Util.SaveSetting("disableAutologin", value: true);
+            Close();
+            Application.Restart();
+        }
+
+        private static AnalyticsObjectList GetAnalyticsObjectList(FQID cameraFqid, CameraRecord source)
+        {
+            AnalyticsObjectList analyticsObjectList = new AnalyticsObjectList();
+            JPEGVideoSource obj = new JPEGVideoSource(VideoOS.Platform.Configuration.Instance.GetItem(cameraFqid));
+            obj.Init();
+            obj.Height = 0;
+            obj.Width = 0;
+            JPEGData end = obj.GetEnd();
+            obj.Close();
+            if (end == null)
+            {
+                return analyticsObjectList;
+            }
+            if (end.Height == 0 || source.height == 0)
+            {
+                return analyticsObjectList;
+            }
+            if (end.Width / end.Height != source.width / source.height)
+            {
+                return analyticsObjectList;
+            }
+            float scale = (float)end.Width / (float)source.width;
+            analyticsObjectList.AddRange(from detection in source.detections
+                select new AnalyticsObject
+                {
+                    BoundingBox = ConvertBoundingBox(detection.bounding_box, scale)
+                });
+            return analyticsObjectList;
+        }
+
+        private static BoundingBox ConvertBoundingBox(Rect rect, float scale)
+        {
+            float num = rect.x * scale;
+            float num2 = rect.y * scale;
+            return new BoundingBox
+            {
+                Left = num,
+                Top = num2,
+                Right = num + (float)rect.width * scale,
+                Bottom = num2 + (float)rect.height * scale
+            };
+        }
+
+        private void cameraIdsButton_Click(object sender, EventArgs e)
+        {
+            CameraIdsForm cameraIdsForm = new CameraIdsForm();
+            cameraIdsForm.ShowDialog(this);
+            cameraIdsForm.Dispose();
+        }
+    }
+}

@@ -1,0 +1,90 @@
+using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+
+namespace XProtectGateway
+{
+    public class HttpServer<T>
+    {
+        public delegate void OnStatusChangeDelegate(bool running);
+
+        public delegate void OnRequestDelegate(T requestBody);
+
+        public delegate void OnErrorDelegate(Exception ex);
+
+        private HttpListener _httpListener;
+
+        public OnStatusChangeDelegate OnStatusChange { get; set; }
+
+        public OnRequestDelegate OnRequest { get; set; }
+
+        public OnErrorDelegate OnError { get; set; }
+
+        public bool IsRunning => _httpListener != null;
+
+        public void Start(int port)
+        {
+            try
+            {
+                if (_httpListener == null)
+                {
+                    _httpListener = new HttpListener();
+                    HttpListener httpListener = _httpListener;
+                    string[] prefixes = new List<string>
+                    {
+                    string.Format("http://*:{0}/", port)
+                    }.ToArray();
+                    string[] value = prefixes;
+                    httpListener.Prefixes.Add(value[0]);
+                }
+                _httpListener.Start();
+                OnStatusChange?.Invoke(running: true);
+                _httpListener.BeginGetContext(WebRequestCallback, _httpListener);
+            }
+            catch (Exception ex)
+            {
+                _httpListener = null;
+                OnError?.Invoke(ex);
+            }
+        }
+
+        public void Stop()
+        {
+            _httpListener?.Stop();
+            _httpListener = null;
+            OnStatusChange?.Invoke(running: false);
+        }
+
+        private void WebRequestCallback(IAsyncResult result)
+        {
+            if (_httpListener == null)
+            {
+                return;
+            }
+            HttpListenerContext httpListenerContext = _httpListener.EndGetContext(result);
+            if (httpListenerContext.Request.HttpMethod == "POST")
+            {
+                using (StreamReader streamReader = new StreamReader(httpListenerContext.Request.InputStream))
+                {
+                    try
+                    {
+                        OnRequest?.Invoke(JsonConvert.DeserializeObject<T>(streamReader.ReadToEnd()));
+                    }
+                    catch (Exception ex)
+                    {
+                        OnError?.Invoke(ex);
+                    }
+                }
+                httpListenerContext.Response.StatusCode = 200;
+            }
+            else
+            {
+                httpListenerContext.Response.StatusCode = 400;
+            }
+            httpListenerContext.Response.OutputStream.Close();
+            _httpListener.BeginGetContext(WebRequestCallback, _httpListener);
+        }
+    }
+}
