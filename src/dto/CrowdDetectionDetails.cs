@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace XProtectGateway.dto
+{
+    public class CrowdDetectionDetails
+    {
+        public List<CameraRecord> sources { get; set; }
+    }
+}

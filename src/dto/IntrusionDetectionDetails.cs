@@ -1,0 +1,7 @@
+namespace XProtectGateway.dto
+{
+    public class IntrusionDetectionDetails
+    {
+        public CameraRecord source { get; set; }
+    }
+}
