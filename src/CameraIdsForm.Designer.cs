@@ -30,11 +30,11 @@ namespace XProtectGateway
             this.cameraGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.cameraGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.cameraGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.cameraGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.displayName,
             this.guid});
+            this.cameraGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.cameraGrid.Location = new System.Drawing.Point(12, 12);
             this.cameraGrid.Name = "cameraGrid";
             this.cameraGrid.RowHeadersVisible = false;
