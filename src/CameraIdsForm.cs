@@ -48,7 +48,7 @@ namespace XProtectGateway
                     item
                 };
             }
-            if (item.HasChildren != VideoOS.Platform.HasChildren.Yes)
+            if (item.HasChildren == VideoOS.Platform.HasChildren.Yes)
             {
                 return item.GetChildren().SelectMany(CollectCameras);
             }

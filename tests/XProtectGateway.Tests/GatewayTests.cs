@@ -120,5 +120,23 @@ namespace XProtectGateway.Tests
             Assert.Equal(2, _vms.ToString().Trim().Split('\n').Length);
             Assert.EndsWith("\"ObjectList\":[]}", _vms.ToString().Trim());
         }
+
+        [Fact]
+        public void CameraIdsListsEveryCameraByNameWithGuid()
+        {
+            using (CameraIdsForm form = new CameraIdsForm())
+            {
+                DataGridView grid = (DataGridView)form.Controls.Find("cameraGrid", true).Single();
+                string[] rows = grid.Rows.Cast<DataGridViewRow>().Where(row => !row.IsNewRow)
+                    .Select(row => row.Cells[0].Value + " " + row.Cells[1].Value).ToArray();
+                Assert.Equal(new[]
+                {
+                    "Dock c1d2e3f4-a5b6-4c7d-8e9f-0a1b2c3d4e5f",
+                    "Entrance 3f2b8c1e-6d4a-4f0b-9a57-1c2d3e4f5a60",
+                    "Parking North " + ParkingNorth,
+                    "Parking South b7c6d5e4-f3a2-4b1c-9d8e-7f6a5b4c3d2e"
+                }, rows);
+            }
+        }
     }
 }
