@@ -175,7 +175,7 @@ namespace XProtectGateway
             {
                 return analyticsObjectList;
             }
-            if (end.Width / end.Height != source.width / source.height)
+            if ((float)end.Width / (float)end.Height != (float)source.width / (float)source.height)
             {
                 return analyticsObjectList;
             }

@@ -113,7 +113,7 @@ namespace XProtectGateway.Tests
         {
             Post(Alert("intrusion_detection_direct_details", "not a guid", 640, 360));
             Assert.Equal("", _vms.ToString());
-            Post(Alert("intrusion_detection_direct_details", ParkingNorth, 640, 160));
+            Post(Alert("intrusion_detection_direct_details", ParkingNorth, 640, 480));
             Assert.Contains("\"ObjectList\":[]", _vms.ToString());
             Post(Alert("intrusion_detection_direct_details", Guid.Empty.ToString(), 640, 360));
             Assert.Equal(3, Rows().Length);
