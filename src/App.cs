@@ -162,11 +162,18 @@ namespace XProtectGateway
         {
             AnalyticsObjectList analyticsObjectList = new AnalyticsObjectList();
             JPEGVideoSource obj = new JPEGVideoSource(VideoOS.Platform.Configuration.Instance.GetItem(cameraFqid));
-            obj.Init();
-            obj.Height = 0;
-            obj.Width = 0;
-            JPEGData end = obj.GetEnd();
-            obj.Close();
+            JPEGData end;
+            try
+            {
+                obj.Init();
+                obj.Height = 0;
+                obj.Width = 0;
+                end = obj.GetEnd();
+            }
+            finally
+            {
+                obj.Close();
+            }
             if (end == null)
             {
                 return analyticsObjectList;
