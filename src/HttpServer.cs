@@ -16,6 +16,8 @@ namespace XProtectGateway
 
         private HttpListener _httpListener;
 
+        private readonly object _lock = new object();
+
         public OnStatusChangeDelegate OnStatusChange { get; set; }
 
         public OnRequestDelegate OnRequest { get; set; }
@@ -52,18 +54,25 @@ namespace XProtectGateway
 
         public void Stop()
         {
-            _httpListener?.Stop();
-            _httpListener = null;
+            lock (_lock)
+            {
+                _httpListener?.Stop();
+                _httpListener = null;
+            }
             OnStatusChange?.Invoke(running: false);
         }
 
         private void WebRequestCallback(IAsyncResult result)
         {
-            if (_httpListener == null)
+            HttpListenerContext httpListenerContext;
+            lock (_lock)
             {
-                return;
+                if (_httpListener != result.AsyncState)
+                {
+                    return;
+                }
+                httpListenerContext = _httpListener.EndGetContext(result);
             }
-            HttpListenerContext httpListenerContext = _httpListener.EndGetContext(result);
             if (httpListenerContext.Request.HttpMethod == "POST")
             {
                 using (StreamReader streamReader = new StreamReader(httpListenerContext.Request.InputStream))
@@ -83,8 +92,15 @@ namespace XProtectGateway
             {
                 httpListenerContext.Response.StatusCode = 400;
             }
-            httpListenerContext.Response.OutputStream.Close();
-            _httpListener.BeginGetContext(WebRequestCallback, _httpListener);
+            lock (_lock)
+            {
+                if (_httpListener != result.AsyncState)
+                {
+                    return;
+                }
+                httpListenerContext.Response.OutputStream.Close();
+                _httpListener.BeginGetContext(WebRequestCallback, _httpListener);
+            }
         }
     }
 }
