@@ -47,6 +47,7 @@ namespace XProtectGateway
             }
             catch (Exception ex)
             {
+                _httpListener?.Close();
                 _httpListener = null;
                 OnError?.Invoke(ex);
             }
