@@ -76,6 +76,7 @@ namespace XProtectGateway
             }
             if (httpListenerContext.Request.HttpMethod == "POST")
             {
+                httpListenerContext.Response.StatusCode = 200;
                 using (StreamReader streamReader = new StreamReader(httpListenerContext.Request.InputStream))
                 {
                     try
@@ -84,10 +85,10 @@ namespace XProtectGateway
                     }
                     catch (Exception ex)
                     {
+                        httpListenerContext.Response.StatusCode = 500;
                         OnError?.Invoke(ex);
                     }
                 }
-                httpListenerContext.Response.StatusCode = 200;
             }
             else
             {

@@ -20,7 +20,7 @@ namespace XProtectGateway.Tests
             {
                 WebException get = Assert.Throws<WebException>(() => new WebClient().DownloadString("http://127.0.0.1:10001/"));
                 Assert.Equal(HttpStatusCode.BadRequest, ((HttpWebResponse)get.Response).StatusCode);
-                new WebClient().UploadString("http://127.0.0.1:10001/", "{not json");
+                Assert.Throws<WebException>(() => new WebClient().UploadString("http://127.0.0.1:10001/", "{not json"));
                 Assert.NotNull(error);
                 new WebClient().UploadString("http://127.0.0.1:10001/", "{\"heartbeat\":true,\"timestamp\":5}");
                 Assert.Equal(5, received.timestamp);
