@@ -141,7 +141,7 @@ namespace XProtectGateway
             if (!_httpServer.IsRunning)
             {
                 int num = (int)serverPort.Value;
-                Util.SaveSetting("serverPort", num);
+                Util.SaveSetting(PortKeyName, num);
                 _httpServer.Start(num);
             }
             else
@@ -153,7 +153,7 @@ namespace XProtectGateway
         private void logoutButton_Click(object sender, EventArgs e)
         {
             VideoOS.Platform.SDK.Environment.Logout();
-            Util.SaveSetting("disableAutologin", value: true);
+            Util.SaveSetting(Util.DisableAutologin, value: true);
             Close();
             Application.Restart();
         }

@@ -18,7 +18,7 @@ namespace XProtectGateway
             VideoOS.Platform.SDK.Media.Environment.Initialize();
             VideoOS.Platform.SDK.Export.Environment.Initialize();
             DialogLoginForm dialogLoginForm = new DialogLoginForm(SetConnected);
-            if (Util.LoadBoolSetting("disableAutologin", false))
+            if (Util.LoadBoolSetting(Util.DisableAutologin, false))
             {
                 dialogLoginForm.DisableAutoLogin = true;
             }
@@ -32,7 +32,7 @@ namespace XProtectGateway
         private static void SetConnected(bool connected)
         {
             Connected = connected;
-            Util.SaveSetting("disableAutologin", value: false);
+            Util.SaveSetting(Util.DisableAutologin, value: false);
         }
     }
 }

@@ -5,20 +5,20 @@ namespace XProtectGateway
 {
     public class Util
     {
-        private const string RegistryKey = "SOFTWARE\\SyleRelXprotectConnector";
+        private const string RegistryKeyPath = "SOFTWARE\\SyleRelXprotectConnector";
 
         public const string DisableAutologin = "disableAutologin";
 
         public static void SaveSetting<T>(string key, T value)
         {
-            RegistryKey registryKey = Registry.CurrentUser.CreateSubKey("SOFTWARE\\SyleRelXprotectConnector");
+            RegistryKey registryKey = Registry.CurrentUser.CreateSubKey(RegistryKeyPath);
             registryKey.SetValue(key, value);
             registryKey.Close();
         }
 
         public static T LoadSetting<T>(string key, T defaultValue)
         {
-            RegistryKey registryKey = Registry.CurrentUser.CreateSubKey("SOFTWARE\\SyleRelXprotectConnector");
+            RegistryKey registryKey = Registry.CurrentUser.CreateSubKey(RegistryKeyPath);
             object value = registryKey.GetValue(key);
             if (value == null)
             {
@@ -31,7 +31,7 @@ namespace XProtectGateway
 
         public static bool LoadBoolSetting(string key, bool defaultValue)
         {
-            RegistryKey registryKey = Registry.CurrentUser.CreateSubKey("SOFTWARE\\SyleRelXprotectConnector");
+            RegistryKey registryKey = Registry.CurrentUser.CreateSubKey(RegistryKeyPath);
             object value = registryKey.GetValue(key);
             if (value == null)
             {
@@ -45,8 +45,7 @@ namespace XProtectGateway
 
         public static string FormatEpochMillis(long timestamp)
         {
-            DateTime dateTime = DateTimeOffset.FromUnixTimeMilliseconds(timestamp).UtcDateTime;
-            return dateTime.ToString("yyyy-MM-dd HH:mm:ss");
+            return DateTimeOffset.FromUnixTimeMilliseconds(timestamp).UtcDateTime.ToString("yyyy-MM-dd HH:mm:ss");
         }
     }
 }
