@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Net;
 
@@ -33,13 +32,7 @@ namespace XProtectGateway
                 if (_httpListener == null)
                 {
                     _httpListener = new HttpListener();
-                    HttpListener httpListener = _httpListener;
-                    string[] prefixes = new List<string>
-                    {
-                    string.Format("http://*:{0}/", port)
-                    }.ToArray();
-                    string[] value = prefixes;
-                    httpListener.Prefixes.Add(value[0]);
+                    _httpListener.Prefixes.Add(string.Format("http://*:{0}/", port));
                 }
                 _httpListener.Start();
                 OnStatusChange?.Invoke(running: true);
