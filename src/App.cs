@@ -60,7 +60,7 @@ namespace XProtectGateway
                     CameraRecord source = GetSource(alert);
                     if (source != null)
                     {
-                        SendAnalitcsEvent(alert);
+                        SendAnalyticsEvent(alert);
                         messagesGridView.Invoke((Action)delegate
                         {
                             messagesGridView.Rows.Add(new object[3]
@@ -87,7 +87,7 @@ namespace XProtectGateway
             _httpServer.Start((int)serverPort.Value);
         }
 
-        private static void SendAnalitcsEvent(Alert alert)
+        private static void SendAnalyticsEvent(Alert alert)
         {
             CameraRecord source = GetSource(alert);
             if (!Guid.TryParse(source.camera_technical_name, out var result))
