@@ -63,12 +63,10 @@ namespace XProtectGateway
                         SendAnalyticsEvent(alert);
                         messagesGridView.Invoke((Action)delegate
                         {
-                            messagesGridView.Rows.Add(new object[3]
-                            {
-                    Util.FormatEpochMillis(alert.timestamp),
-                    string.Join(", ", new string[1] { source.camera_display_name }),
-                    JsonConvert.SerializeObject(alert, Formatting.Indented)
-                            });
+                            messagesGridView.Rows.Add(
+                                Util.FormatEpochMillis(alert.timestamp),
+                                string.Join(", ", new[] { source.camera_display_name }),
+                                JsonConvert.SerializeObject(alert, Formatting.Indented));
                             while (messagesGridView.Rows.Count > 100)
                             {
                                 messagesGridView.Rows.RemoveAt(0);
@@ -90,19 +88,19 @@ namespace XProtectGateway
         private static void SendAnalyticsEvent(Alert alert)
         {
             CameraRecord source = GetSource(alert);
-            if (!Guid.TryParse(source.camera_technical_name, out var result))
+            if (!Guid.TryParse(source.camera_technical_name, out var cameraId))
             {
                 return;
             }
-            FQID fQID = new FQID
+            FQID cameraFqid = new FQID
             {
-                ObjectId = result,
+                ObjectId = cameraId,
                 ServerId = EnvironmentManager.Instance.CurrentSite.ServerId,
                 Kind = Kind.Camera
             };
-            EventSource source2 = new EventSource
+            EventSource eventSource = new EventSource
             {
-                FQID = fQID
+                FQID = cameraFqid
             };
             EventHeader eventHeader = new EventHeader
             {
@@ -112,15 +110,15 @@ namespace XProtectGateway
                 Timestamp = DateTimeOffset.FromUnixTimeMilliseconds(alert.timestamp).UtcDateTime,
                 Message = "U-alarm",
                 Name = "U-alarm",
-                Source = source2
+                Source = eventSource
             };
-            AnalyticsEvent data = new AnalyticsEvent
+            AnalyticsEvent analyticsEvent = new AnalyticsEvent
             {
                 EventHeader = eventHeader,
                 StartTime = DateTime.Now,
-                ObjectList = GetAnalyticsObjectList(fQID, source)
+                ObjectList = GetAnalyticsObjectList(cameraFqid, source)
             };
-            EnvironmentManager.Instance.SendMessage(new VideoOS.Platform.Messaging.Message("Server.NewEventCommand") { Data = data });
+            EnvironmentManager.Instance.SendMessage(new VideoOS.Platform.Messaging.Message("Server.NewEventCommand") { Data = analyticsEvent });
         }
 
         private static CameraRecord GetSource(Alert alert)
@@ -140,9 +138,9 @@ namespace XProtectGateway
         {
             if (!_httpServer.IsRunning)
             {
-                int num = (int)serverPort.Value;
-                Util.SaveSetting(PortKeyName, num);
-                _httpServer.Start(num);
+                int port = (int)serverPort.Value;
+                Util.SaveSetting(PortKeyName, port);
+                _httpServer.Start(port);
             }
             else
             {
@@ -161,32 +159,32 @@ namespace XProtectGateway
         private static AnalyticsObjectList GetAnalyticsObjectList(FQID cameraFqid, CameraRecord source)
         {
             AnalyticsObjectList analyticsObjectList = new AnalyticsObjectList();
-            JPEGVideoSource obj = new JPEGVideoSource(VideoOS.Platform.Configuration.Instance.GetItem(cameraFqid));
-            JPEGData end;
+            JPEGVideoSource videoSource = new JPEGVideoSource(VideoOS.Platform.Configuration.Instance.GetItem(cameraFqid));
+            JPEGData frame;
             try
             {
-                obj.Init();
-                obj.Height = 0;
-                obj.Width = 0;
-                end = obj.GetEnd();
+                videoSource.Init();
+                videoSource.Height = 0;
+                videoSource.Width = 0;
+                frame = videoSource.GetEnd();
             }
             finally
             {
-                obj.Close();
+                videoSource.Close();
             }
-            if (end == null)
+            if (frame == null)
             {
                 return analyticsObjectList;
             }
-            if (end.Height == 0 || source.height == 0)
+            if (frame.Height == 0 || source.height == 0)
             {
                 return analyticsObjectList;
             }
-            if ((float)end.Width / (float)end.Height != (float)source.width / (float)source.height)
+            if ((float)frame.Width / frame.Height != (float)source.width / source.height)
             {
                 return analyticsObjectList;
             }
-            float scale = (float)end.Width / (float)source.width;
+            float scale = (float)frame.Width / source.width;
             analyticsObjectList.AddRange(from detection in source.detections
                 select new AnalyticsObject
                 {
@@ -197,14 +195,14 @@ namespace XProtectGateway
 
         private static BoundingBox ConvertBoundingBox(Rect rect, float scale)
         {
-            float num = rect.x * scale;
-            float num2 = rect.y * scale;
+            float left = rect.x * scale;
+            float top = rect.y * scale;
             return new BoundingBox
             {
-                Left = num,
-                Top = num2,
-                Right = num + (float)rect.width * scale,
-                Bottom = num2 + (float)rect.height * scale
+                Left = left,
+                Top = top,
+                Right = left + rect.width * scale,
+                Bottom = top + rect.height * scale
             };
         }
 
