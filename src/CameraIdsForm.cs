@@ -27,7 +27,7 @@ namespace XProtectGateway
                 }
                 cameraGrid.Rows.Clear();
                 cameraGrid.Refresh();
-                foreach (Item item in VideoOS.Platform.Configuration.Instance.GetItemsByKind(Kind.Camera).SelectMany(CollectCameras).OrderBy((Item item) => item.Name))
+                foreach (Item item in VideoOS.Platform.Configuration.Instance.GetItemsByKind(Kind.Camera).SelectMany(CollectCameras).OrderBy(camera => camera.Name))
                 {
                     cameraGrid.Rows.Add(item.Name, item.FQID.ObjectId.ToString());
                 }
@@ -43,10 +43,7 @@ namespace XProtectGateway
         {
             if (item.FQID.Kind == Kind.Camera && item.FQID.FolderType == FolderType.No)
             {
-                return new Item[1]
-                {
-                    item
-                };
+                return new[] { item };
             }
             if (item.HasChildren == VideoOS.Platform.HasChildren.Yes)
             {
