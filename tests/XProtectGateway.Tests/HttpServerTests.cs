@@ -20,7 +20,8 @@ namespace XProtectGateway.Tests
             {
                 WebException get = Assert.Throws<WebException>(() => new WebClient().DownloadString("http://127.0.0.1:10001/"));
                 Assert.Equal(HttpStatusCode.BadRequest, ((HttpWebResponse)get.Response).StatusCode);
-                Assert.Throws<WebException>(() => new WebClient().UploadString("http://127.0.0.1:10001/", "{not json"));
+                WebException post = Assert.Throws<WebException>(() => new WebClient().UploadString("http://127.0.0.1:10001/", "{not json"));
+                Assert.Equal(HttpStatusCode.InternalServerError, ((HttpWebResponse)post.Response).StatusCode);
                 Assert.NotNull(error);
                 new WebClient().UploadString("http://127.0.0.1:10001/", "{\"heartbeat\":true,\"timestamp\":5}");
                 Assert.Equal(5, received.timestamp);
